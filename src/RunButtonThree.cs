@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class RunButtonThree : MonoBehaviour {
+
+	public Texture2D Texture;
+	public Texture2D btn03press;
+
+	public static float ButtonWidth = Screen.width*0.2f;
+
+	// Use this for initialization
+	void Start () {
+		guiTexture.texture = Texture;
+		// Zeroed transform lets pixelInset place it; the inset counts from the bottom-left corner.
+		transform.position = Vector3.zero;
+		transform.localScale = Vector3.zero;
+		// Square button, 20% of screen width, 50% across and 30% up.
+		guiTexture.pixelInset = new Rect (Screen.width*0.5f,Screen.height*0.3f,ButtonWidth,ButtonWidth);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,88 @@
+using UnityEngine;
+using System.Collections;
+
+public class player : MonoBehaviour {
+
+	// Use this for initialization
+	private Animator animator;
+	void Start () 
+	{
+		GameObject finder = GameObject.FindGameObjectWithTag ("Player");
+		if (finder == null) 
+		{
+			Debug.LogError("Nope");
+		}
+		// The Animator must sit on this same object; the Player tag lookup above only logs and is
+		// otherwise unused.
+		animator=GetComponent<Animator>();
+
+		if (animator == null) 
+		{		
+			Debug.LogError("Not found");	}
+	
+	}
+	/// <summary>
+	/// Waits half a second before clearing every shot flag on btn5, so a flag that stays set keeps
+	/// re-firing its trigger and starting another coroutine each frame until then.
+	/// </summary>
+	IEnumerator pressfive()
+	{
+		yield return new WaitForSeconds(0.5f);
+		btn5.p00=false;
+		btn5.p01=false;
+		btn5.p02=false;
+		btn5.p03=false;
+		btn5.p04=false;
+		btn5.p05=false;
+		btn5.p06=false;
+
+	    
+
+	}
+
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Each set flag fires its own trigger; several flags set in one frame fire several
+		// triggers in that frame.
+		if(btn5.p00)
+		{  animator.SetTrigger("p00");
+			StartCoroutine(pressfive());
+		}
+		if(btn5.p01)
+		{  animator.SetTrigger("p01");
+			StartCoroutine(pressfive());
+		}
+		
+		if(btn5.p02)
+		{  animator.SetTrigger("p02");
+			StartCoroutine(pressfive());
+		}
+		
+		if(btn5.p03)
+		{  animator.SetTrigger("p03");
+			StartCoroutine(pressfive());
+		}
+		
+		if(btn5.p04)
+		{  animator.SetTrigger("p04");
+			StartCoroutine(pressfive());
+		}
+		
+		if(btn5.p05)
+		{  animator.SetTrigger("p05");
+			StartCoroutine(pressfive());
+		}
+		
+		if(btn5.p06)
+		{
+			animator.SetTrigger("p06");
+			StartCoroutine(pressfive());
+		}
+		
+
+	    
+
+	}
+}
