@@ -28,13 +28,13 @@ public class player : MonoBehaviour {
 	IEnumerator pressfive()
 	{
 		yield return new WaitForSeconds(0.5f);
-		btn5.p00=false;
-		btn5.p01=false;
-		btn5.p02=false;
-		btn5.p03=false;
-		btn5.p04=false;
-		btn5.p05=false;
-		btn5.p06=false;
+		GameManager.PressedRun0=false;
+		GameManager.PressedRun1=false;
+		GameManager.PressedRun2=false;
+		GameManager.PressedRun3=false;
+		GameManager.PressedRun4=false;
+		GameManager.PressedRun5=false;
+		GameManager.PressedRun6=false;
 
 	    
 
@@ -46,36 +46,36 @@ public class player : MonoBehaviour {
 	{
 		// Each set flag fires its own trigger; several flags set in one frame fire several
 		// triggers in that frame.
-		if(btn5.p00)
+		if(GameManager.PressedRun0)
 		{  animator.SetTrigger("p00");
 			StartCoroutine(pressfive());
 		}
-		if(btn5.p01)
+		if(GameManager.PressedRun1)
 		{  animator.SetTrigger("p01");
 			StartCoroutine(pressfive());
 		}
 		
-		if(btn5.p02)
+		if(GameManager.PressedRun2)
 		{  animator.SetTrigger("p02");
 			StartCoroutine(pressfive());
 		}
 		
-		if(btn5.p03)
+		if(GameManager.PressedRun3)
 		{  animator.SetTrigger("p03");
 			StartCoroutine(pressfive());
 		}
 		
-		if(btn5.p04)
+		if(GameManager.PressedRun4)
 		{  animator.SetTrigger("p04");
 			StartCoroutine(pressfive());
 		}
 		
-		if(btn5.p05)
+		if(GameManager.PressedRun5)
 		{  animator.SetTrigger("p05");
 			StartCoroutine(pressfive());
 		}
 		
-		if(btn5.p06)
+		if(GameManager.PressedRun6)
 		{
 			animator.SetTrigger("p06");
 			StartCoroutine(pressfive());

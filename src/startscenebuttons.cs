@@ -26,15 +26,15 @@ public class startscenebuttons : MonoBehaviour {
 			// The scene load is requested before the btn5 flags are set; both flags are still set
 			// in this same click.
 			Application.LoadLevel("sceneplay");
-			btn5.playerbatting = true;
-			btn5.compbatting = false;
+			GameManager.playerbatting = true;
+			GameManager.compbatting = false;
 			
 		}
 		if(GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.51f,btnWidth,btnWidth*0.25f),bowling,""))
 		{
 			Application.LoadLevel("sceneplay");
-			btn5.compbatting = true;
-			btn5.playerbatting = false;
+			GameManager.compbatting = true;
+			GameManager.playerbatting = false;
 
 			
 		}
