@@ -68,7 +68,6 @@ public static class UnityPlayer
 		Application.quit = false;
 		Input.back = false;
 		GUI.tapped = null;
-		GUI.drawn.Clear();
 		Load("startScene");
 		Play(2);
 	}
