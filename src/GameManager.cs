@@ -61,12 +61,18 @@ public class GameManager : MonoBehaviour {
 
 	IEnumerator scoreUpdate()
 	{
+		// This ball's picks are taken at the tap: a later tap sets them again, and player.cs clears
+		// them, before the result lands.
+		bool pressed0 = PressedRun0, pressed1 = PressedRun1, pressed2 = PressedRun2, pressed3 = PressedRun3,
+			pressed4 = PressedRun4, pressed5 = PressedRun5, pressed6 = PressedRun6;
+		int pick = computer.Computer;
+
 		// The result lands 0.49 s after the tap, not in the same frame.
 		yield return new WaitForSeconds(0.49f);
 
 		// Player batting: a pick that differs from the device's adds that pick's runs to the
 		// player total.
-		if(PressedRun0 && computer.Computer!=0)
+		if(pressed0 && pick!=0)
 		{
 			if(playerbatting)
 			{
@@ -79,7 +85,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun1 && computer.Computer!=1)
+		if(pressed1 && pick!=1)
 		{
 			if(playerbatting)
 			{
@@ -89,7 +95,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun2 && computer.Computer!=2)
+		if(pressed2 && pick!=2)
 		{
 			if(playerbatting)
 			{
@@ -99,7 +105,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun3 && computer.Computer!=3)
+		if(pressed3 && pick!=3)
 		{
 			if(playerbatting)
 			{
@@ -109,7 +115,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun4 && computer.Computer!=4)
+		if(pressed4 && pick!=4)
 		{
 			if(playerbatting)
 			{
@@ -119,7 +125,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun5 && computer.Computer!=5)
+		if(pressed5 && pick!=5)
 		{
 			if(playerbatting)
 			{
@@ -129,7 +135,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 
-		if(PressedRun6 && computer.Computer!=6)
+		if(pressed6 && pick!=6)
 		{
 			if(playerbatting)
 			{
@@ -141,8 +147,8 @@ public class GameManager : MonoBehaviour {
 
 
 
-		// Device batting: the device's own pick N scores, provided PressedRunN is not set.
-		if(!PressedRun0 && computer.Computer == 0)
+		// Device batting: the device's own pick N scores, provided the player did not pick N.
+		if(!pressed0 && pick == 0)
 		{
 			if(compbatting)
 			{
@@ -152,7 +158,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun1 && computer.Computer == 1)
+		if(!pressed1 && pick == 1)
 		{
 			if(compbatting)
 			{
@@ -162,7 +168,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun2 && computer.Computer == 2)
+		if(!pressed2 && pick == 2)
 		{
 			if(compbatting)
 			{
@@ -172,7 +178,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun3 && computer.Computer == 3)
+		if(!pressed3 && pick == 3)
 		{
 			if(compbatting)
 			{
@@ -182,7 +188,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun4 && computer.Computer == 4)
+		if(!pressed4 && pick == 4)
 		{
 			if(compbatting)
 			{
@@ -192,7 +198,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun5 && computer.Computer == 5)
+		if(!pressed5 && pick == 5)
 		{
 			if(compbatting)
 			{
@@ -202,7 +208,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = false;
 		}
 		
-		if(!PressedRun6 && computer.Computer == 6)
+		if(!pressed6 && pick == 6)
 		{
 			if(compbatting)
 			{
@@ -214,7 +220,7 @@ public class GameManager : MonoBehaviour {
 
 
 		// Equal picks cost the side now batting one wicket and switch the label to "Wicket".
-		if(PressedRun0 && computer.Computer == 0)
+		if(pressed0 && pick == 0)
 		{
 			if(playerbatting)
 			{
@@ -227,7 +233,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun1 && computer.Computer == 1)
+		if(pressed1 && pick == 1)
 		{
 			if(playerbatting)
 			{
@@ -240,7 +246,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun2 && computer.Computer == 2)
+		if(pressed2 && pick == 2)
 		{
 			if(playerbatting)
 			{
@@ -253,7 +259,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun3 && computer.Computer == 3)
+		if(pressed3 && pick == 3)
 		{
 			if(playerbatting)
 			{
@@ -266,7 +272,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun4 && computer.Computer == 4)
+		if(pressed4 && pick == 4)
 		{
 			if(playerbatting)
 			{
@@ -279,7 +285,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun5 && computer.Computer == 5)
+		if(pressed5 && pick == 5)
 		{
 			if(playerbatting)
 			{
@@ -292,7 +298,7 @@ public class GameManager : MonoBehaviour {
 			wicketfall = true;
 		}
 		
-		if(PressedRun6 && computer.Computer == 6)
+		if(pressed6 && pick == 6)
 		{
 			if(playerbatting)
 			{
@@ -313,6 +319,8 @@ public class GameManager : MonoBehaviour {
 		// GUI.Button rects count from the top-left, unlike the GUITexture insets.
 		if(GUI.Button(new Rect(Screen.width*0.5f,Screen.height*0.75f,ButtonWidth,ButtonWidth),RunButtonZeroTexture,string.Empty))
 		{
+			// A new ball drops the last ball's pick, which player.cs clears only 0.5 s after its tap.
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun0 = true;
 			// Random.Range with ints leaves out the upper bound, so the device picks 0 to 6.
 			computer.Computer = Random.Range(0,7);
@@ -321,6 +329,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.1f,Screen.height*0.6f,ButtonWidth,ButtonWidth),RunButtonOneTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun1 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
@@ -328,6 +337,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.3f,Screen.height*0.6f,ButtonWidth,ButtonWidth),RunButtonTwoTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun2 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
@@ -335,6 +345,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.5f,Screen.height*0.6f,ButtonWidth,ButtonWidth),RunButtonThreeTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun3 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
@@ -342,6 +353,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.7f,Screen.height*0.6f,ButtonWidth,ButtonWidth),RunButtonFourTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun4 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
@@ -349,6 +361,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.1f,Screen.height*0.75f,ButtonWidth,ButtonWidth),RunButtonFiveTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun5 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
@@ -356,6 +369,7 @@ public class GameManager : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.3f,Screen.height*0.75f,ButtonWidth,ButtonWidth),RunButtonSixTexture,string.Empty))
 		{
+			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun6 = true;
 			computer.Computer = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());

@@ -30,14 +30,13 @@ public class GameTests
 		return screen;
 	}
 
-	/// <summary>Taps run button <paramref name="tap"/>, fixes the device's pick before the score
-	/// update 0.49 s later and plays the ball out.</summary>
-	static string Ball(int tap, int pick)
+	/// <summary>Taps run button <paramref name="tap"/> with the device's pick fixed and plays on
+	/// for <paramref name="seconds"/>.</summary>
+	static string Ball(int tap, int pick, double seconds = 2)
 	{
+		UnityEngine.Random.next.Enqueue(pick);
 		Assert.Null(UnityPlayer.Apply("tap " + RunButtons[tap]));
-		UnityPlayer.Play(0.1);
-		computer.Computer = pick;
-		UnityPlayer.Play(2);
+		UnityPlayer.Play(seconds);
 		return UnityPlayer.ScreenText();
 	}
 
@@ -91,6 +90,12 @@ public class GameTests
 		Assert.Contains("scoreDevice: 0/0", screen);
 		Assert.Contains("PressFiveIndicator: shown", screen);
 		Assert.False(GameManager.PressedRun5);
+
+		// Each ball is scored on its own picks, however soon the next tap comes.
+		Ball(3, 3, 0.3);
+		Assert.Contains("scoreplayer: 14/2", Ball(1, 5));
+		Ball(3, 5, 0.6);
+		Assert.Contains("scoreplayer: 18/2", Ball(1, 2));
 	}
 
 	[Fact]
