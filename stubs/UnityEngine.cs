@@ -201,7 +201,7 @@ namespace UnityEngine
 		static readonly System.Random random = new System.Random();
 
 		/// <summary>Numbers that Range hands out before any random one; only the tests fill it.</summary>
-		internal static readonly System.Collections.Generic.Queue<int> next = new System.Collections.Generic.Queue<int>();
+		internal static readonly Queue<int> next = new Queue<int>();
 
 		/// <summary>The upper bound is left out.</summary>
 		public static int Range(int min, int max)
