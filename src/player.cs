@@ -22,8 +22,8 @@ public class player : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Waits half a second before clearing every shot flag on btn5, so a flag that stays set keeps
-	/// re-firing its trigger and starting another coroutine each frame until then.
+	/// Waits half a second before clearing every shot flag on GameManager, so a flag that stays set
+	/// keeps re-firing its trigger and starting another coroutine each frame until then.
 	/// </summary>
 	IEnumerator pressfive()
 	{

@@ -23,8 +23,8 @@ public class startscenebuttons : MonoBehaviour {
 
 		if(GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.4f,btnWidth,btnWidth*0.25f),batting,"" ))
 		{
-			// The scene load is requested before the btn5 flags are set; both flags are still set
-			// in this same click.
+			// The scene load is requested before GameManager's flags are set; both flags are still
+			// set in this same click.
 			Application.LoadLevel("sceneplay");
 			GameManager.playerbatting = true;
 			GameManager.compbatting = false;
