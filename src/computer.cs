@@ -27,7 +27,7 @@ public class computer : MonoBehaviour {
 		}
 	}
 
-	IEnumerator pressfive()
+	IEnumerator waitOneSecond()
 	{
 		yield return new WaitForSeconds(1.0f);	
 	}
@@ -41,37 +41,37 @@ public class computer : MonoBehaviour {
 			if(Computer == 0)
 			{
 				animator.SetTrigger("c00");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 1)
 			{
 				animator.SetTrigger("c01");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 2)
 			{
 				animator.SetTrigger("c02");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 3)
 			{
 				animator.SetTrigger("c03");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 4)
 			{
 				animator.SetTrigger("c04");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 5)
 			{
 				animator.SetTrigger("c05");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 			if(Computer == 6)
 			{
 				animator.SetTrigger("c06");
-				StartCoroutine(pressfive());
+				StartCoroutine(waitOneSecond());
 			}
 		}
 	

@@ -25,7 +25,7 @@ public class player : MonoBehaviour {
 	/// Waits half a second before clearing every shot flag on GameManager, so a flag that stays set
 	/// keeps re-firing its trigger and starting another coroutine each frame until then.
 	/// </summary>
-	IEnumerator pressfive()
+	IEnumerator clearPresses()
 	{
 		yield return new WaitForSeconds(0.5f);
 		GameManager.PressedRun0=false;
@@ -48,37 +48,37 @@ public class player : MonoBehaviour {
 		// triggers in that frame.
 		if(GameManager.PressedRun0)
 		{  animator.SetTrigger("p00");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		if(GameManager.PressedRun1)
 		{  animator.SetTrigger("p01");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 		if(GameManager.PressedRun2)
 		{  animator.SetTrigger("p02");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 		if(GameManager.PressedRun3)
 		{  animator.SetTrigger("p03");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 		if(GameManager.PressedRun4)
 		{  animator.SetTrigger("p04");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 		if(GameManager.PressedRun5)
 		{  animator.SetTrigger("p05");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 		if(GameManager.PressedRun6)
 		{
 			animator.SetTrigger("p06");
-			StartCoroutine(pressfive());
+			StartCoroutine(clearPresses());
 		}
 		
 
