@@ -65,7 +65,7 @@ public class GameManager : MonoBehaviour {
 		// them, before the result lands.
 		bool pressed0 = PressedRun0, pressed1 = PressedRun1, pressed2 = PressedRun2, pressed3 = PressedRun3,
 			pressed4 = PressedRun4, pressed5 = PressedRun5, pressed6 = PressedRun6;
-		int pick = computer.Computer;
+		int pick = computer.pick;
 
 		// The result lands 0.49 s after the tap, not in the same frame.
 		yield return new WaitForSeconds(0.49f);
@@ -323,7 +323,7 @@ public class GameManager : MonoBehaviour {
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun0 = true;
 			// Random.Range with ints leaves out the upper bound, so the device picks 0 to 6.
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -331,7 +331,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun1 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -339,7 +339,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun2 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -347,7 +347,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun3 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -355,7 +355,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun4 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -363,7 +363,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun5 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 
@@ -371,7 +371,7 @@ public class GameManager : MonoBehaviour {
 		{
 			PressedRun0 = PressedRun1 = PressedRun2 = PressedRun3 = PressedRun4 = PressedRun5 = PressedRun6 = false;
 			PressedRun6 = true;
-			computer.Computer = Random.Range(0,7);
+			computer.pick = Random.Range(0,7);
 			StartCoroutine(scoreUpdate());
 		}
 

@@ -2,13 +2,13 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Shows the device's pick by setting Animator triggers c00 to c06 from the static Computer value.
+/// Shows the device's pick by setting Animator triggers c00 to c06 from the static pick.
 /// </summary>
 public class computer : MonoBehaviour {
 
 	Animator animator;
 
-	public static int Computer;
+	public static int pick;
 
 	// Use this for initialization
 	void Start () {
@@ -38,37 +38,37 @@ public class computer : MonoBehaviour {
 		// each frame.
 		if(GameManager.PressedRun0==true||GameManager.PressedRun1==true||GameManager.PressedRun2==true||GameManager.PressedRun3==true||GameManager.PressedRun4==true||GameManager.PressedRun5==true||GameManager.PressedRun6==true)
 		{
-			if(Computer == 0)
+			if(pick == 0)
 			{
 				animator.SetTrigger("c00");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 1)
+			if(pick == 1)
 			{
 				animator.SetTrigger("c01");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 2)
+			if(pick == 2)
 			{
 				animator.SetTrigger("c02");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 3)
+			if(pick == 3)
 			{
 				animator.SetTrigger("c03");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 4)
+			if(pick == 4)
 			{
 				animator.SetTrigger("c04");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 5)
+			if(pick == 5)
 			{
 				animator.SetTrigger("c05");
 				StartCoroutine(waitOneSecond());
 			}
-			if(Computer == 6)
+			if(pick == 6)
 			{
 				animator.SetTrigger("c06");
 				StartCoroutine(waitOneSecond());
